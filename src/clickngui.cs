@@ -48,7 +48,7 @@ public class clickngui : MonoBehaviour
 
 		if (loadLevel) {
 
-			Application.LoadLevel ("");
+			Application.LoadLevel (playerPrefsAction);
 
 		}
 
@@ -143,7 +143,7 @@ public class clickngui : MonoBehaviour
 
 		}
 
-		if (restartLevel) {
+		if (restartLevel && isPressed) {
 
 			PlayerPrefs.SetInt ("GameState", 1);
 

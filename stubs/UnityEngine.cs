@@ -16,7 +16,7 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		static readonly List<GameObject> scene = new List<GameObject> ();
+		static readonly List<GameObject> scene = new ();
 		public bool active = true;
 
 		public GameObject (string name)

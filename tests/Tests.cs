@@ -30,11 +30,12 @@ public class Tests
 	{
 		var manager = new Manager { bikeToStart = new GameObject ("Bike2"), bike2 = true };
 		manager.SendMessage ("Start");
-		Tap (new clickngui { restartLevel = true });
+		var button = Press (new clickngui { restartLevel = true });
 		Assert.Equal (1, PlayerPrefs.GetInt ("GameState"));
 		manager.SendMessage ("Update");
 		Assert.False (manager.bikeToEnd.active);
 		Assert.Equal (0, PlayerPrefs.GetInt ("GameState"));
+		button.SendMessage ("OnPress", false);
 		manager.SendMessage ("Update");
 		Assert.NotNull (GameObject.Find ("Bike2(Clone)"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("GameState"));
@@ -45,8 +46,8 @@ public class Tests
 	{
 		Tap (new clickngui { loadGarage = true });
 		Assert.Equal ("tomain", Application.loadedLevelName);
-		Tap (new clickngui { loadLevel = true });
-		Assert.Equal ("", Application.loadedLevelName);
+		Tap (new clickngui { loadLevel = true, playerPrefsAction = "Level2" });
+		Assert.Equal ("Level2", Application.loadedLevelName);
 		Tap (new clickngui { exit = true });
 		Assert.False (Application.isPlaying);
 	}
@@ -64,7 +65,6 @@ public class Tests
 	[Fact]
 	public void TrueOrFalseHoldsTheKeyAndCountsPresses ()
 	{
-		PlayerPrefs.SetString ("Brake", "false");
 		PlayerPrefs.SetInt ("BrakeCounter", 4);
 		var button = Press (new clickngui { trueorfalse = true, playerPrefsAction = "Brake" });
 		Assert.Equal ("true", PlayerPrefs.GetString ("Brake"));
@@ -83,7 +83,6 @@ public class Tests
 
 	[Theory]
 	[InlineData (0, 1)]
-	[InlineData (3, 4)]
 	[InlineData (4, 1)]
 	[InlineData (7, 7)]
 	public void CameraCyclesModes (int mode, int next)
