@@ -79,7 +79,7 @@ public class Manager : MonoBehaviour {
 	}
 	public void RestartGame()
 	{
-		bikeToEnd.gameObject.active = false;
+		bikeToEnd.active = false;
 		PlayerPrefs.SetInt ("GameState", 0);
 	}
 }

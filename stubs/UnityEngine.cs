@@ -25,8 +25,6 @@ namespace UnityEngine
 			scene.Add (this);
 		}
 
-		public GameObject gameObject => this;
-
 		public static GameObject Find (string name) => scene.Find (found => found.active && found.name == name);
 	}
 
